@@ -231,7 +231,7 @@ namespace RE_Attempt
                                                 GraphicsDevice.RasterizerState = RasterizerState.CullCounterClockwise;
                                                 GraphicsDevice.SamplerStates[0] = SamplerState.LinearClamp;
                                             }
-                                            else if (killer== "jalrano")
+                                            else if (killer== "chris")
                                             {
                                                 // This killer value uses a full-screen still instead
                                                 // of a model, so there is no 3D pass.
@@ -241,7 +241,7 @@ namespace RE_Attempt
                                                 GraphicsDevice.SamplerStates[0] = SamplerState.LinearClamp;
                                                 spriteBatch.Begin();
 
-                                                spriteBatch.Draw(jalrano[0], new Rectangle(0, 0, 800, 480), Color.White);
+                                                spriteBatch.Draw(chris[0], new Rectangle(0, 0, 800, 480), Color.White);
 
                                                 spriteBatch.End();
                                             }
@@ -964,7 +964,7 @@ namespace RE_Attempt
                                                                         // The call sits inside its own Begin/End pair with
                                                                         // sprite states set. Whatever it draws is flat 2D,
                                                                         // with no depth test against the models.
-                                                                        draw_jalrano();
+                                                                        draw_chris();
                                                                         spriteBatch.End();
                                                                     }
                                                                     GraphicsDevice.BlendState = BlendState.Opaque;
@@ -982,7 +982,7 @@ namespace RE_Attempt
                                                                         GraphicsDevice.RasterizerState = RasterizerState.CullCounterClockwise;
                                                                         GraphicsDevice.SamplerStates[0] = SamplerState.LinearClamp;
                                                                         spriteBatch.Begin();
-                                                                        draw_jalrano();
+                                                                        draw_chris();
                                                                         spriteBatch.End();
                                                                         GraphicsDevice.BlendState = BlendState.Opaque;
                                                                         GraphicsDevice.DepthStencilState = DepthStencilState.Default;
@@ -1002,7 +1002,7 @@ namespace RE_Attempt
                                                                         GraphicsDevice.RasterizerState = RasterizerState.CullCounterClockwise;
                                                                         GraphicsDevice.SamplerStates[0] = SamplerState.LinearClamp;
                                                                         spriteBatch.Begin();
-                                                                        draw_jalrano();
+                                                                        draw_chris();
                                                                         spriteBatch.End();
                                                                     }
                                                                     GraphicsDevice.BlendState = BlendState.Opaque;
@@ -1020,7 +1020,7 @@ namespace RE_Attempt
                                                                         GraphicsDevice.RasterizerState = RasterizerState.CullCounterClockwise;
                                                                         GraphicsDevice.SamplerStates[0] = SamplerState.LinearClamp;
                                                                         spriteBatch.Begin();
-                                                                        draw_jalrano();
+                                                                        draw_chris();
                                                                         spriteBatch.End();
                                                                     }
                                                                     break;
@@ -1042,7 +1042,7 @@ namespace RE_Attempt
                                                                         GraphicsDevice.RasterizerState = RasterizerState.CullCounterClockwise;
                                                                         GraphicsDevice.SamplerStates[0] = SamplerState.LinearClamp;
                                                                         spriteBatch.Begin();
-                                                                        draw_jalrano();
+                                                                        draw_chris();
                                                                         spriteBatch.End();
                                                                     }
                                                                     GraphicsDevice.BlendState = BlendState.Opaque;
@@ -1063,7 +1063,7 @@ namespace RE_Attempt
                                                                         GraphicsDevice.RasterizerState = RasterizerState.CullCounterClockwise;
                                                                         GraphicsDevice.SamplerStates[0] = SamplerState.LinearClamp;
                                                                         spriteBatch.Begin();
-                                                                        draw_jalrano();
+                                                                        draw_chris();
                                                                         spriteBatch.End();
                                                                     }
                                                                     GraphicsDevice.BlendState = BlendState.AlphaBlend;
@@ -1089,7 +1089,7 @@ namespace RE_Attempt
                                                                         GraphicsDevice.RasterizerState = RasterizerState.CullCounterClockwise;
                                                                         GraphicsDevice.SamplerStates[0] = SamplerState.LinearClamp;
                                                                         spriteBatch.Begin();
-                                                                        draw_jalrano();
+                                                                        draw_chris();
                                                                         spriteBatch.End();
                                                                         GraphicsDevice.BlendState = BlendState.Opaque;
                                                                         GraphicsDevice.DepthStencilState = DepthStencilState.Default;
@@ -1107,7 +1107,7 @@ namespace RE_Attempt
                                                                         GraphicsDevice.RasterizerState = RasterizerState.CullCounterClockwise;
                                                                         GraphicsDevice.SamplerStates[0] = SamplerState.LinearClamp;
                                                                         spriteBatch.Begin();
-                                                                        draw_jalrano();
+                                                                        draw_chris();
                                                                         spriteBatch.End();
                                                                         GraphicsDevice.BlendState = BlendState.Opaque;
                                                                         GraphicsDevice.DepthStencilState = DepthStencilState.Default;
