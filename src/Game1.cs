@@ -24,7 +24,7 @@ namespace RE_Attempt
         /// older save files will no longer fill it.
         /// </summary>
         [XmlRoot("SaveLevelData")]
-        public class SaveLevelData
+        public class SaveGameData
         {
              public bool Save_read_instructions = false;
              public bool Save_block_broken1, Save_block_broken2;
