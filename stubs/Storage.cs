@@ -45,7 +45,7 @@ namespace Microsoft.Xna.Framework.Storage
 
         internal StorageContainer(string name)
         {
-            folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), name);
+            folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), name);
             Directory.CreateDirectory(folder);
         }
 
