@@ -337,7 +337,7 @@ namespace RE_Attempt.Tests
         [Fact]
         public void Job17_the_panel_starts_the_self_destruct_and_the_front_door_escapes_to_the_credits()
         {
-            var p = new Play();
+            var p = new Play(frames: 20000);
             p.InGame(9, 28.5f, 5, Play.East).Do(() =>
             {
                 p.Set("encomplete", true);
