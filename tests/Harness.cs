@@ -30,7 +30,7 @@ namespace RE_Attempt.Tests
     /// </summary>
     public class Play : GameComponent
     {
-        public const short Up = short.MinValue, Down = short.MaxValue, Left = short.MinValue, Right = short.MaxValue;
+        public const short Up = short.MinValue, Down = short.MaxValue, Right = short.MaxValue;
         /// <summary>Turns (leftrightRot) that face -Z, +Z, -X and +X.</summary>
         public const float North = 0, South = MathHelper.Pi, West = MathHelper.PiOver2, East = -MathHelper.PiOver2;
         public new readonly Game1 Game;
@@ -70,7 +70,8 @@ namespace RE_Attempt.Tests
         public Play Do(Action a) { steps.Enqueue(() => { a(); return true; }); return this; }
         public Play Until(Func<bool> cond) { steps.Enqueue(cond); return this; }
         public Play Wait(int frames) { int left = frames; steps.Enqueue(() => left-- <= 0); return this; }
-        public Play Button(Btn b, bool down) { return Do(() => Sdl.SDL_JoystickSetVirtualButton(pad, (int)b, (byte)(down ? 1 : 0))); }
+        static void SetButton(Btn b, bool down) { Sdl.SDL_JoystickSetVirtualButton(pad, (int)b, (byte)(down ? 1 : 0)); }
+        public Play Button(Btn b, bool down) { return Do(() => SetButton(b, down)); }
         public Play Stick(Axis a, short value) { return Do(() => Sdl.SDL_JoystickSetVirtualAxis(pad, (int)a, value)); }
 
         /// <summary>Holds an axis for some frames, then lets it go back to rest.</summary>
@@ -89,10 +90,10 @@ namespace RE_Attempt.Tests
                 {
                     case 0:
                         if (when != null && !when()) return true;
-                        Sdl.SDL_JoystickSetVirtualButton(pad, (int)b, 1);
+                        SetButton(b, true);
                         return false;
                     case 1:
-                        Sdl.SDL_JoystickSetVirtualButton(pad, (int)b, 0);
+                        SetButton(b, false);
                         return false;
                     default:
                         return true;
