@@ -1,6 +1,6 @@
 // Stand-in for XNA's Microsoft.Xna.Framework.GamerServices, the console's sign-in service, which
 // MonoGame does not have. It is not a rebuild: each of the four pads has a signed-in local profile
-// that is not a guest, and the Guide never shows.
+// that is not a guest; the Guide shows from ShowSignIn until the next frame's component update.
 using System;
 
 namespace Microsoft.Xna.Framework.GamerServices
@@ -8,6 +8,12 @@ namespace Microsoft.Xna.Framework.GamerServices
     public class GamerServicesComponent : GameComponent
     {
         public GamerServicesComponent(Game game) : base(game) { }
+
+        /// <summary>Closes the sign-in pane in the frame after the one that opened it.</summary>
+        public override void Update(GameTime gameTime)
+        {
+            if (Guide.paneFrames > 0) Guide.paneFrames--;
+        }
     }
 
     public class SignedInGamer
@@ -53,9 +59,11 @@ namespace Microsoft.Xna.Framework.GamerServices
 
     public static class Guide
     {
-        public static bool IsVisible { get { return false; } }
+        internal static int paneFrames;
+        public static bool IsVisible { get { return paneFrames > 0; } }
 
-        /// <summary>Signs the pads' profiles back in at once; no pane is shown.</summary>
-        public static void ShowSignIn(int paneCount, bool onlineOnly) { Gamer.SignedInGamers.SignInAll(); }
+        /// <summary>Opens the sign-in pane, which signs the pads' profiles back in at once and stays
+        /// visible until the GamerServicesComponent update of the next frame.</summary>
+        public static void ShowSignIn(int paneCount, bool onlineOnly) { Gamer.SignedInGamers.SignInAll(); paneFrames = 2; }
     }
 }

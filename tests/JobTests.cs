@@ -365,17 +365,22 @@ namespace RE_Attempt.Tests
         }
 
         [Fact]
-        public void Job18_signing_out_forgets_the_device_and_asks_for_sign_in()
+        public void Job18_signing_out_forgets_the_device_then_signs_in_and_picks_it_again()
         {
             var p = new Play();
             p.Claim().Do(() => SignedInGamer.SignOut(PlayerIndex.Two))
              .Do(() => Assert.True(p.Get<bool>("know_device")))
              .Do(() => SignedInGamer.SignOut(PlayerIndex.One))
-             .Do(() => Assert.Null(Gamer.SignedInGamers[PlayerIndex.One]))
-             .Wait(2).Run();
-            Assert.False(p.Get<bool>("know_device"));
-            Assert.Null(p.Get<StorageDevice>("Remember_Device"));
+             .Do(() =>
+             {
+                 Assert.Null(Gamer.SignedInGamers[PlayerIndex.One]);
+                 Assert.False(p.Get<bool>("know_device"));
+                 Assert.Null(p.Get<StorageDevice>("Remember_Device"));
+             })
+             .Wait(3).Run();
             Assert.NotNull(Gamer.SignedInGamers[PlayerIndex.One]);
+            Assert.True(p.Get<bool>("know_device"));
+            Assert.NotNull(p.Get<StorageDevice>("Remember_Device"));
         }
     }
 }
