@@ -13,7 +13,7 @@ namespace Microsoft.Xna.Framework.Storage
 
         public static IAsyncResult BeginShowSelector(PlayerIndex player, AsyncCallback callback, object state)
         {
-            return Complete(new StorageDevice(), callback);
+            return Task.FromResult(new StorageDevice());
         }
 
         public static StorageDevice EndShowSelector(IAsyncResult result)
@@ -23,19 +23,12 @@ namespace Microsoft.Xna.Framework.Storage
 
         public IAsyncResult BeginOpenContainer(string displayName, AsyncCallback callback, object state)
         {
-            return Complete(new StorageContainer(displayName), callback);
+            return Task.FromResult(new StorageContainer(displayName));
         }
 
         public StorageContainer EndOpenContainer(IAsyncResult result)
         {
             return ((Task<StorageContainer>)result).Result;
-        }
-
-        static Task<T> Complete<T>(T value, AsyncCallback callback)
-        {
-            Task<T> done = Task.FromResult(value);
-            if (callback != null) callback(done);
-            return done;
         }
     }
 
