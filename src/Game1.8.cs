@@ -33,7 +33,7 @@ namespace RE_Attempt
 
                     #endregion
                     //World for rotation,pos etc.
-                    effect.World = world * Matrix.CreateScale(scale) ;
+                    effect.World = Matrix.CreateScale(scale) * world ;
                     //Camera world
                     effect.View = view;
                     //The overlay thingo.
