@@ -368,7 +368,7 @@ namespace RE_Attempt
                     {
                         Matrix rotationMatrix = Matrix.CreateRotationY(leftrightRot);
                         //The direction i am walking towards
-                        Vector3 heading = Vector3.Transform(new Vector3(0, 0, -speed), rotationMatrix );
+                        Vector3 heading = Vector3.Transform(new Vector3(0, 0, -1), rotationMatrix );
                         pos += speed * heading;
                     }
                     break;

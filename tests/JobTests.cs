@@ -314,7 +314,7 @@ namespace RE_Attempt.Tests
             Zombie boss = null;
             p.InGame(5, 14, 12)
              .Stick(Axis.LeftTrigger, short.MaxValue).Wait(55)
-             .Hold(Axis.RightTrigger, short.MaxValue, 1).Stick(Axis.LeftTrigger, short.MinValue).Wait(2)
+             .Hold(Axis.RightTrigger, short.MaxValue, 1).Stick(Axis.LeftTrigger, short.MinValue).Wait(5)
              .Do(() =>
              {
                  Assert.True(p.Get<bool>("block_broken1"));

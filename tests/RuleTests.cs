@@ -94,7 +94,7 @@ namespace RE_Attempt.Tests
 
             var laser = new Bullet(new Vector3(0, 4, 10), 0, "laser");
             laser.Update();
-            Assert.Equal(new Vector3(0, 4, 6), laser.pos);
+            Assert.Equal(new Vector3(0, 4, 8), laser.pos);
         }
 
         [Fact]
