@@ -1507,7 +1507,7 @@ namespace RE_Attempt
                                                                                             clife -= bullets[i].damage;
                                                                                             bullets[i].type = "";
                                                                                             collision = true;
-                                                                                            break;
+                                                                                            continue;
                                                                                         }
                                                                                     }
                                                                                 }
