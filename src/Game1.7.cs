@@ -1275,7 +1275,7 @@ namespace RE_Attempt
                                                                             DrawModel(pickup_model[pickups[i].model], Matrix.Identity * Matrix.CreateTranslation(pickups[i].pos), view, projection, pickup_texture[pickups[i].texture], 1.0f);
                                                                         }
                                                                     }
-                                                                    if (pos.Y > 27)
+                                                                    if (pos.Z > 27)
                                                                     {
                                                                         DrawModel(man[man_model], Matrix.Identity * Matrix.CreateRotationY(leftrightRot) * Matrix.CreateTranslation(pos), view, projection, man_image, 1.0f);
                                                                     }
@@ -1304,7 +1304,7 @@ namespace RE_Attempt
                                                                             DrawModel(pickup_model[pickups[i].model], Matrix.Identity * Matrix.CreateTranslation(pickups[i].pos), view, projection, pickup_texture[pickups[i].texture], 1.0f);
                                                                         }
                                                                     }
-                                                                    if (pos.Y <= 27)
+                                                                    if (pos.Z <= 27)
                                                                     {
                                                                         DrawModel(man[man_model], Matrix.Identity * Matrix.CreateRotationY(leftrightRot) * Matrix.CreateTranslation(pos), view, projection, man_image, 1.0f);
                                                                     }
@@ -1457,7 +1457,7 @@ namespace RE_Attempt
                                                                             DrawModel(pickup_model[pickups[i].model], Matrix.Identity * Matrix.CreateTranslation(pickups[i].pos), view, projection, pickup_texture[pickups[i].texture], 1.0f);
                                                                         }
                                                                     }
-                                                                    if (pos.Y > 12)
+                                                                    if (pos.Z > 12)
                                                                     {
                                                                         DrawModel(man[man_model], Matrix.Identity * Matrix.CreateRotationY(leftrightRot) * Matrix.CreateTranslation(pos), view, projection, man_image, 1.0f);
                                                                     }
@@ -1488,7 +1488,7 @@ namespace RE_Attempt
                                                                             DrawModel(pickup_model[pickups[i].model], Matrix.Identity * Matrix.CreateTranslation(pickups[i].pos), view, projection, pickup_texture[pickups[i].texture], 1.0f);
                                                                         }
                                                                     }
-                                                                    if (pos.Y <= 12)
+                                                                    if (pos.Z <= 12)
                                                                     {
                                                                         DrawModel(man[man_model], Matrix.Identity * Matrix.CreateRotationY(leftrightRot) * Matrix.CreateTranslation(pos), view, projection, man_image, 1.0f);
                                                                     }
@@ -1513,7 +1513,7 @@ namespace RE_Attempt
                                                                             DrawModel(pickup_model[pickups[i].model], Matrix.Identity * Matrix.CreateTranslation(pickups[i].pos), view, projection, pickup_texture[pickups[i].texture], 1.0f);
                                                                         }
                                                                     }
-                                                                    if (pos.Y > 11)
+                                                                    if (pos.Z > 11)
                                                                     {
                                                                         DrawModel(man[man_model], Matrix.Identity * Matrix.CreateRotationY(leftrightRot) * Matrix.CreateTranslation(pos), view, projection, man_image, 1.0f);
                                                                     }
@@ -1543,7 +1543,7 @@ namespace RE_Attempt
                                                                             DrawModel(pickup_model[pickups[i].model], Matrix.Identity * Matrix.CreateTranslation(pickups[i].pos), view, projection, pickup_texture[pickups[i].texture], 1.0f);
                                                                         }
                                                                     }
-                                                                    if (pos.Y <= 11)
+                                                                    if (pos.Z <= 11)
                                                                     {
                                                                         DrawModel(man[man_model], Matrix.Identity * Matrix.CreateRotationY(leftrightRot) * Matrix.CreateTranslation(pos), view, projection, man_image, 1.0f);
                                                                     }
