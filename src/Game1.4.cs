@@ -328,9 +328,10 @@ namespace RE_Attempt
             Save.save_attic_unlock = attic_unlock;
             Save.save_equip = equip;
             // These are cleared before the file is written. If serializing throws, they are
-            // already cleared and the container is not disposed.
+            // already cleared; the container is disposed either way.
             no_find = false;
             computer_save = false;
+            using (container)
             using (Stream save = container.CreateFile("RE"))
             {
                 save.CanTimeout.Equals(false);
@@ -339,7 +340,6 @@ namespace RE_Attempt
                 var xm = new System.Xml.Serialization.XmlSerializer(typeof(SaveLevelData));
                 xm.Serialize(save, Save);
             }
-            container.Dispose();
         }
 
         /// <summary>
