@@ -286,10 +286,10 @@ namespace RE_Attempt
             
             // Every bullet slot is filled with the same zero-position bullet that has an empty
             // type string.
-            Bullet bbb = new Bullet(new Vector3(0, 0, 0), 0, "");
+            Bullet blank_bullet = new Bullet(new Vector3(0, 0, 0), 0, "");
             for (int i = 0; i < bullets.Count(); i++ )
             {
-                bullets[i] = bbb;
+                bullets[i] = blank_bullet;
             }
             
             // Every pickup slot gets the same template at the origin with an empty name, and each

@@ -337,8 +337,8 @@ namespace RE_Attempt
                 save.CanTimeout.Equals(false);
                 // Save is written whole as XML of SaveLevelData. Renaming a field there changes
                 // the element names, so older files lose that value on load.
-                var xm = new System.Xml.Serialization.XmlSerializer(typeof(SaveLevelData));
-                xm.Serialize(save, Save);
+                var serializer = new System.Xml.Serialization.XmlSerializer(typeof(SaveLevelData));
+                serializer.Serialize(save, Save);
             }
         }
 
@@ -365,9 +365,9 @@ namespace RE_Attempt
                 // FileExists was checked just above, so OpenOrCreate only opens here.
                 using (Stream load = container.OpenFile("RE", FileMode.OpenOrCreate, FileAccess.Read))
                 {
-                    var xm = new System.Xml.Serialization.XmlSerializer(typeof(SaveLevelData));
+                    var serializer = new System.Xml.Serialization.XmlSerializer(typeof(SaveLevelData));
 
-                    Save = (SaveLevelData)xm.Deserialize(load);
+                    Save = (SaveLevelData)serializer.Deserialize(load);
                 }
 
                 //Loading

@@ -593,7 +593,7 @@ namespace RE_Attempt
                                                                             Vector3 cameraVector;
                                                                             cameraVector = rotatedVector + pos;
 
-                                                                            Vector2 i_got_to_do_this = new Vector2(cameraVector.X, cameraVector.Z);
+                                                                            Vector2 probe = new Vector2(cameraVector.X, cameraVector.Z);
 
                                                                             for (int i = 0; i < pickups.Count(); i++)
                                                                             {
@@ -605,7 +605,7 @@ namespace RE_Attempt
                                                                                         // of the player, within 2 units. They are tested
                                                                                         // before checks and checks before doorways, and the
                                                                                         // first match wins.
-                                                                                        if (Vector2.Distance(i_got_to_do_this, new Vector2(pickups[i].pos.X, pickups[i].pos.Z)) < 2)
+                                                                                        if (Vector2.Distance(probe, new Vector2(pickups[i].pos.X, pickups[i].pos.Z)) < 2)
                                                                                         {
                                                                                             sounds[2].Play();
                                                                                             show_text = true;
@@ -639,7 +639,7 @@ namespace RE_Attempt
                                                                             {
                                                                                 for (int i = 0; i < checks.Count(); i++)
                                                                                 {
-                                                                                    if (Vector2.Distance(i_got_to_do_this, checks[i].pos) < 2)
+                                                                                    if (Vector2.Distance(probe, checks[i].pos) < 2)
                                                                                     {
                                                                                         if (checks[i].look_image)
                                                                                         {
@@ -658,7 +658,7 @@ namespace RE_Attempt
                                                                             {
                                                                                 for (int i = 0; i < doorways.Count(); i++)
                                                                                 {
-                                                                                    if (Vector2.Distance(i_got_to_do_this, doorways[i].pos) < 2)
+                                                                                    if (Vector2.Distance(probe, doorways[i].pos) < 2)
                                                                                     {
                                                                                         door_check = true;
                                                                                         show_text = true;
@@ -1048,7 +1048,7 @@ namespace RE_Attempt
                                                                         // floor, so 12.7 gives cell 12.
                                                                         map_pos.X = (int)(pos.X - pos.X % 1);
                                                                         map_pos.Y = (int)(pos.Z - pos.Z % 1);
-                                                                        bool deja_vu = false;
+                                                                        bool clamped = false;
                                                                         // Only the 5×5 block of map cells around the player
                                                                         // is tested. A negative map value marks a solid
                                                                         // cell. The player is blocked when within one unit
@@ -1082,45 +1082,45 @@ namespace RE_Attempt
                                                                                             Vector3 cameraVector;
                                                                                             cameraVector = rotatedVector + pos;
 
-                                                                                            Vector2 i_got_to_do_this = new Vector2(cameraVector.X, cameraVector.Z);
+                                                                                            Vector2 probe = new Vector2(cameraVector.X, cameraVector.Z);
 
-                                                                                            // deja_vu makes sure only one side, and so only one
+                                                                                            // clamped makes sure only one side, and so only one
                                                                                             // axis, is clamped for each blocking cell. The sides
                                                                                             // are tried in the order -Z, +Z, -X, +X.
-                                                                                            deja_vu = false;
-                                                                                            if (!deja_vu)
+                                                                                            clamped = false;
+                                                                                            if (!clamped)
                                                                                             {
-                                                                                                if (i_got_to_do_this.Y < j - 1 && i_got_to_do_this.X >= i - 1 && i_got_to_do_this.X <= i + 1)
+                                                                                                if (probe.Y < j - 1 && probe.X >= i - 1 && probe.X <= i + 1)
                                                                                                 {
                                                                                                     // This pushes the player back onto the edge of the
                                                                                                     // 2-unit square around the solid cell. For a cell at
                                                                                                     // j = 10 the player is held at Z = 9.
                                                                                                     pos.Z = j - 1;
-                                                                                                    deja_vu = true;
+                                                                                                    clamped = true;
                                                                                                 }
                                                                                             }
-                                                                                            if (!deja_vu)
+                                                                                            if (!clamped)
                                                                                             {
-                                                                                                if (i_got_to_do_this.Y > j + 1 && i_got_to_do_this.X >= i - 1 && i_got_to_do_this.X <= i + 1)
+                                                                                                if (probe.Y > j + 1 && probe.X >= i - 1 && probe.X <= i + 1)
                                                                                                 {
                                                                                                     pos.Z = j + 1;
-                                                                                                    deja_vu = true;
+                                                                                                    clamped = true;
                                                                                                 }
                                                                                             }
-                                                                                            if (!deja_vu)
+                                                                                            if (!clamped)
                                                                                             {
-                                                                                                if (i_got_to_do_this.X < i - 1 && i_got_to_do_this.Y >= j - 1 && i_got_to_do_this.Y <= j + 1)
+                                                                                                if (probe.X < i - 1 && probe.Y >= j - 1 && probe.Y <= j + 1)
                                                                                                 {
                                                                                                     pos.X = i - 1;
-                                                                                                    deja_vu = true;
+                                                                                                    clamped = true;
                                                                                                 }
                                                                                             }
-                                                                                            if (!deja_vu)
+                                                                                            if (!clamped)
                                                                                             {
-                                                                                                if (i_got_to_do_this.X > i + 1 && i_got_to_do_this.Y >= j - 1 && i_got_to_do_this.Y <= j + 1)
+                                                                                                if (probe.X > i + 1 && probe.Y >= j - 1 && probe.Y <= j + 1)
                                                                                                 {
                                                                                                     pos.X = i + 1;
-                                                                                                    deja_vu = true;
+                                                                                                    clamped = true;
                                                                                                 }
                                                                                             }
                                                                                         }
@@ -2051,7 +2051,7 @@ namespace RE_Attempt
                                                                                     Vector3 cameraVector;
                                                                                     cameraVector = rotatedVector + pos;
 
-                                                                                    Vector2 i_got_to_do_this = new Vector2(cameraVector.X, cameraVector.Z);
+                                                                                    Vector2 probe = new Vector2(cameraVector.X, cameraVector.Z);
 
                                                                                     // On "yes" the door is found again from the same
                                                                                     // one-unit-ahead probe. The first doorway within 2
@@ -2059,7 +2059,7 @@ namespace RE_Attempt
                                                                                     // and level.
                                                                                     for (int i = 0; i < doorways.Count(); i++)
                                                                                     {
-                                                                                        if (Vector2.Distance(i_got_to_do_this, doorways[i].pos) < 2)
+                                                                                        if (Vector2.Distance(probe, doorways[i].pos) < 2)
                                                                                         {
                                                                                             pos = new Vector3(doorways[i].dest.X, 0, doorways[i].dest.Y);
                                                                                             level = doorways[i].level_dest;

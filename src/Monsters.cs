@@ -176,10 +176,10 @@ namespace RE_Attempt
                     // Normalizing a zero vector gives NaN, which would then spread into the
                     // position and rotation. Nudging the target avoids that.
                     if (target == pos) { target.X += 1; }
-                    Vector2 toBall = target - pos;
-                    toBall.Normalize();
-                    leftrightRot = (float)Math.Atan2(toBall.Y, toBall.X);
-                    pos += toBall * speed;
+                    Vector2 toTarget = target - pos;
+                    toTarget.Normalize();
+                    leftrightRot = (float)Math.Atan2(toTarget.Y, toTarget.X);
+                    pos += toTarget * speed;
                     // The enemy arrives once it is within 1 unit of the target on both axes. At
                     // speed .03 a 10-unit leg takes about 300 ticks.
                     if (pos.X < target.X + 1 && pos.X > target.X - 1 && pos.Y < target.Y + 1 && pos.Y > target.Y - 1) { active = false; }
@@ -235,10 +235,10 @@ namespace RE_Attempt
                     if (decision_timer > max_decision_timer) { decision_timer -= 1; }
 
                     if (target == pos) { target.X += 1; }
-                    Vector2 toBall = target - pos;
-                    toBall.Normalize();
-                    leftrightRot = (float)Math.Atan2(toBall.Y, toBall.X);
-                    pos += toBall * speed;
+                    Vector2 toTarget = target - pos;
+                    toTarget.Normalize();
+                    leftrightRot = (float)Math.Atan2(toTarget.Y, toTarget.X);
+                    pos += toTarget * speed;
                     if (pos.X < target.X + 1 && pos.X > target.X - 1 && pos.Y < target.Y + 1 && pos.Y > target.Y - 1) { active = false; }
                 }
             }
