@@ -223,7 +223,7 @@ namespace RE_Attempt
                                                 // 10: death 10 puts it at 3, death 40 at 0, the
                                                 // point the camera looks at. The larger death is,
                                                 // the farther it sits from the camera at z = 5.
-                                                DrawModel(enemy_model[0], Matrix.Identity * Matrix.CreateRotationY(3.14f) * Matrix.CreateTranslation(new Vector3(0, -3.5f, 4 - (death / 10.0f))), view, projection, enemy_image[(int)(0)], 1.0f);
+                                                DrawModel(enemy_model[0], Matrix.Identity * Matrix.CreateRotationY(3.14f) * Matrix.CreateTranslation(new Vector3(0, -3.5f, 4 - (death / 10.0f))), view, projection, enemy_image[0], 1.0f);
                                                 // These values match what SpriteBatch.Begin() uses
                                                 // by default.
                                                 GraphicsDevice.BlendState = BlendState.AlphaBlend;

@@ -295,7 +295,7 @@ namespace RE_Attempt
             // Every pickup slot gets the same template at the origin with an empty name, and each
             // slot is marked inactive.
             Pickup p = new Pickup(new Vector3(0,0,0), "", 0,0);
-            for (int i = 0; i < bullets.Count(); i++)
+            for (int i = 0; i < pickups.Count(); i++)
             {
                 pickups[i] = p;
                 pickups[i].active = false;

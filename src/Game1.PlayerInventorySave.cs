@@ -61,8 +61,7 @@ namespace RE_Attempt
             GamePadState currentState = GamePad.GetState(myIndex);
 
             //Move player left and right
-            float leftrightRot1 = 0f;
-            leftrightRot1 = currentState.ThumbSticks.Left.X;
+            float leftrightRot1 = currentState.ThumbSticks.Left.X;
             // Subtracting makes a right push (positive X) turn clockwise seen from above. The turn
             // per frame is rotationSpeed times the stick value, so it depends on frame rate.
             leftrightRot -= rotationSpeed * leftrightRot1;

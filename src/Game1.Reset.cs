@@ -57,7 +57,7 @@ namespace RE_Attempt
             }
 
             Pickup ptemp = new Pickup(new Vector3(0, 0, 0), "",0,0);
-            for (int i = 0; i < bullets.Count(); i++)
+            for (int i = 0; i < pickups.Count(); i++)
             {
                 pickups[i] = ptemp;
                 pickups[i].active = false;

@@ -590,8 +590,7 @@ namespace RE_Attempt
                                                                             Matrix rotationMatrix = Matrix.CreateRotationY(leftrightRot) * Matrix.CreateRotationX(0);
 
                                                                             Vector3 rotatedVector = Vector3.Transform(new Vector3(0, 0, -1), rotationMatrix);
-                                                                            Vector3 cameraVector;
-                                                                            cameraVector = rotatedVector + pos;
+                                                                            Vector3 cameraVector = rotatedVector + pos;
 
                                                                             Vector2 probe = new Vector2(cameraVector.X, cameraVector.Z);
 
@@ -1079,8 +1078,7 @@ namespace RE_Attempt
                                                                                             {
                                                                                                 rotatedVector = Vector3.Transform(new Vector3(0, 0, -1), rotationMatrix);
                                                                                             }
-                                                                                            Vector3 cameraVector;
-                                                                                            cameraVector = rotatedVector + pos;
+                                                                                            Vector3 cameraVector = rotatedVector + pos;
 
                                                                                             Vector2 probe = new Vector2(cameraVector.X, cameraVector.Z);
 
@@ -2048,8 +2046,7 @@ namespace RE_Attempt
                                                                                     Matrix rotationMatrix = Matrix.CreateRotationY(leftrightRot) * Matrix.CreateRotationX(0);
 
                                                                                     Vector3 rotatedVector = Vector3.Transform(new Vector3(0, 0, -1), rotationMatrix);
-                                                                                    Vector3 cameraVector;
-                                                                                    cameraVector = rotatedVector + pos;
+                                                                                    Vector3 cameraVector = rotatedVector + pos;
 
                                                                                     Vector2 probe = new Vector2(cameraVector.X, cameraVector.Z);
 
